@@ -1,0 +1,33 @@
+namespace Zalvotia.Ics.Temperature;
+
+public class TemperatureClient
+{
+    public Guid Id { get; set; }
+
+    public string Name { get; set; }
+}
+
+public class TemperatureNode
+{
+    public Guid Id { get; set; }
+
+    public Guid ClientId { get; set; }
+
+    public string Name { get; set; }
+}
+
+/// <summary>
+/// Written by the data collectors, outside this module.
+/// </summary>
+public class TemperatureRecord
+{
+    public Guid Id { get; set; }
+
+    public Guid ClientId { get; set; }
+
+    public Guid NodeId { get; set; }
+
+    public DateTime RecordTime { get; set; }
+
+    public double Temperature { get; set; }
+}

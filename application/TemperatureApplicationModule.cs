@@ -1,0 +1,8 @@
+using Volo.Abp.Modularity;
+
+namespace Zalvotia.Ics.Temperature;
+
+[DependsOn(typeof(TemperatureApplicationContractsModule))]
+public class TemperatureApplicationModule : AbpModule
+{
+}

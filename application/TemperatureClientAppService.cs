@@ -1,0 +1,31 @@
+using Microsoft.EntityFrameworkCore;
+using Volo.Abp.Application.Dtos;
+using Volo.Abp.DependencyInjection;
+using Zalvotia.Ics.Temperature.Infos;
+using Zalvotia.Ics.Temperature.Infos.Dtos;
+
+namespace Zalvotia.Ics.Temperature;
+
+public class TemperatureClientAppService(TemperatureDbContext db) : ITemperatureClientAppService, ITransientDependency
+{
+    public async Task<ListResultDto<TemperatureClientDto>> GetAllListAsync() =>
+        new(await db.Clients.OrderBy(x => x.Name).Select(x => new TemperatureClientDto { Id = x.Id, Name = x.Name }).ToListAsync());
+
+    public async Task<TemperatureClientDto> GetAsync(Guid id)
+    {
+        var client = await db.Clients.SingleAsync(x => x.Id == id);
+        return new TemperatureClientDto { Id = client.Id, Name = client.Name };
+    }
+
+    public async Task CreateAsync(CreateUpdateTemperatureClientDto input)
+    {
+        db.Clients.Add(new TemperatureClient { Id = Guid.NewGuid(), Name = input.Name });
+        await db.SaveChangesAsync();
+    }
+
+    public async Task UpdateAsync(Guid id, CreateUpdateTemperatureClientDto input)
+    {
+        (await db.Clients.SingleAsync(x => x.Id == id)).Name = input.Name;
+        await db.SaveChangesAsync();
+    }
+}

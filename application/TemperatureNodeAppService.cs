@@ -1,0 +1,31 @@
+using Microsoft.EntityFrameworkCore;
+using Volo.Abp.Application.Dtos;
+using Volo.Abp.DependencyInjection;
+using Zalvotia.Ics.Temperature.Infos;
+using Zalvotia.Ics.Temperature.Infos.Dtos;
+
+namespace Zalvotia.Ics.Temperature;
+
+public class TemperatureNodeAppService(TemperatureDbContext db) : ITemperatureNodeAppService, ITransientDependency
+{
+    public async Task<ListResultDto<TemperatureNodeDto>> GetAllListAsync() =>
+        new(await db.Nodes.OrderBy(x => x.Name).Select(x => new TemperatureNodeDto { Id = x.Id, ClientId = x.ClientId, Name = x.Name }).ToListAsync());
+
+    public async Task<TemperatureNodeDto> GetAsync(Guid id)
+    {
+        var node = await db.Nodes.SingleAsync(x => x.Id == id);
+        return new TemperatureNodeDto { Id = node.Id, ClientId = node.ClientId, Name = node.Name };
+    }
+
+    public async Task CreateAsync(CreateTemperatureNodeDto input)
+    {
+        db.Nodes.Add(new TemperatureNode { Id = Guid.NewGuid(), ClientId = input.ClientId, Name = input.Name });
+        await db.SaveChangesAsync();
+    }
+
+    public async Task UpdateAsync(Guid id, UpdateTemperatureNodeDto input)
+    {
+        (await db.Nodes.SingleAsync(x => x.Id == id)).Name = input.Name;
+        await db.SaveChangesAsync();
+    }
+}

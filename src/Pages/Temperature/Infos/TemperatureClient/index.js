@@ -1,0 +1,2 @@
+listPage('/Temperature/Infos/TemperatureClient',
+    async () => (await getItems('/api/temperature/clients')).map(c => [c, c.name]));

@@ -1,0 +1,20 @@
+using System.ComponentModel.DataAnnotations;
+using Volo.Abp.AspNetCore.Mvc.UI.Bootstrap.TagHelpers.Form;
+
+namespace Zalvotia.Ics.Temperature.Web.Pages.Temperature.Infos.TemperatureNode.ViewModels;
+
+public class CreateTemperatureNodeViewModel
+{
+    [SelectItems("ClientList")]
+    [Display(Name = "TemperatureNodeClientId")]
+    public Guid ClientId { get; set; }
+
+    [Display(Name = "TemperatureNodeName")]
+    public string Name { get; set; }
+}
+
+public class EditTemperatureNodeViewModel
+{
+    [Display(Name = "TemperatureNodeName")]
+    public string Name { get; set; }
+}
