@@ -16,9 +16,6 @@ public class TemperatureNode
     public string Name { get; set; }
 }
 
-/// <summary>
-/// Written by the data collectors, outside this module.
-/// </summary>
 public class TemperatureRecord
 {
     public Guid Id { get; set; }

@@ -8,14 +8,11 @@ namespace Zalvotia.Ics.Temperature;
 
 public class TemperatureClientAppService(TemperatureDbContext db) : ITemperatureClientAppService, ITransientDependency
 {
-    public async Task<ListResultDto<TemperatureClientDto>> GetAllListAsync() =>
-        new(await db.Clients.OrderBy(x => x.Name).Select(x => new TemperatureClientDto { Id = x.Id, Name = x.Name }).ToListAsync());
+    private IQueryable<TemperatureClientDto> Dtos => db.Clients.Select(x => new TemperatureClientDto { Id = x.Id, Name = x.Name });
 
-    public async Task<TemperatureClientDto> GetAsync(Guid id)
-    {
-        var client = await db.Clients.SingleAsync(x => x.Id == id);
-        return new TemperatureClientDto { Id = client.Id, Name = client.Name };
-    }
+    public async Task<ListResultDto<TemperatureClientDto>> GetAllListAsync() => new(await Dtos.OrderBy(x => x.Name).ToListAsync());
+
+    public Task<TemperatureClientDto> GetAsync(Guid id) => Dtos.SingleAsync(x => x.Id == id);
 
     public async Task CreateAsync(CreateUpdateTemperatureClientDto input)
     {

@@ -8,14 +8,11 @@ namespace Zalvotia.Ics.Temperature;
 
 public class TemperatureNodeAppService(TemperatureDbContext db) : ITemperatureNodeAppService, ITransientDependency
 {
-    public async Task<ListResultDto<TemperatureNodeDto>> GetAllListAsync() =>
-        new(await db.Nodes.OrderBy(x => x.Name).Select(x => new TemperatureNodeDto { Id = x.Id, ClientId = x.ClientId, Name = x.Name }).ToListAsync());
+    private IQueryable<TemperatureNodeDto> Dtos => db.Nodes.Select(x => new TemperatureNodeDto { Id = x.Id, ClientId = x.ClientId, Name = x.Name });
 
-    public async Task<TemperatureNodeDto> GetAsync(Guid id)
-    {
-        var node = await db.Nodes.SingleAsync(x => x.Id == id);
-        return new TemperatureNodeDto { Id = node.Id, ClientId = node.ClientId, Name = node.Name };
-    }
+    public async Task<ListResultDto<TemperatureNodeDto>> GetAllListAsync() => new(await Dtos.OrderBy(x => x.Name).ToListAsync());
+
+    public Task<TemperatureNodeDto> GetAsync(Guid id) => Dtos.SingleAsync(x => x.Id == id);
 
     public async Task CreateAsync(CreateTemperatureNodeDto input)
     {

@@ -1,4 +1,4 @@
-// Stand-in for ABP's Volo.Abp.AspNetCore.Mvc.UI.RazorPages.AbpPageModel (no registry serves it):
+// Stand-in for ABP's Volo.Abp.AspNetCore.Mvc.UI.RazorPages.AbpPageModel:
 // the members this project's pages call.
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.RazorPages;

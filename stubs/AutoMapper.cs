@@ -1,4 +1,4 @@
-// Stand-in for ABP's Volo.Abp.AutoMapper and Volo.Abp.ObjectMapping (no registry serves them):
+// Stand-in for ABP's Volo.Abp.AutoMapper and Volo.Abp.ObjectMapping:
 // the profiles of each added assembly are loaded into AutoMapper; those added with validate are
 // checked when the application starts.
 using AutoMapper;
@@ -32,18 +32,17 @@ namespace Volo.Abp.AutoMapper
     {
         public override void ConfigureServices(ServiceConfigurationContext context)
         {
-            context.Services.AddSingleton(sp => CreateConfiguration(sp, m => true).CreateMapper());
+            context.Services.AddSingleton(sp => CreateConfiguration(sp, false).CreateMapper());
         }
 
         public override void OnApplicationInitialization(ApplicationInitializationContext context)
         {
-            CreateConfiguration(context.ServiceProvider, m => m.Validate).AssertConfigurationIsValid();
+            CreateConfiguration(context.ServiceProvider, true).AssertConfigurationIsValid();
         }
 
-        private static MapperConfiguration CreateConfiguration(IServiceProvider serviceProvider,
-            Func<(System.Reflection.Assembly Assembly, bool Validate), bool> predicate)
+        private static MapperConfiguration CreateConfiguration(IServiceProvider serviceProvider, bool validatedOnly)
         {
-            var maps = serviceProvider.GetRequiredService<IOptions<AbpAutoMapperOptions>>().Value.Maps.Where(predicate);
+            var maps = serviceProvider.GetRequiredService<IOptions<AbpAutoMapperOptions>>().Value.Maps.Where(m => m.Validate || !validatedOnly);
             return new MapperConfiguration(c => c.AddMaps(maps.Select(m => m.Assembly)));
         }
     }

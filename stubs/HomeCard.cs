@@ -1,10 +1,9 @@
-// Stand-in for the maker's home theme card tag helpers (no registry serves them): a card, its
+// Stand-in for the maker's home theme card tag helpers: a card, its
 // header showing the title and its body, as plain HTML.
 using Microsoft.AspNetCore.Razor.TagHelpers;
 
 namespace Zalvotia.Ics.Theme.Home.TagHelpers;
 
-[HtmlTargetElement("eui-home-card")]
 public class EuiHomeCardTagHelper : TagHelper
 {
     public override void Process(TagHelperContext context, TagHelperOutput output)
@@ -13,7 +12,6 @@ public class EuiHomeCardTagHelper : TagHelper
     }
 }
 
-[HtmlTargetElement("eui-home-card-header")]
 public class EuiHomeCardHeaderTagHelper : TagHelper
 {
     public string Title { get; set; }
@@ -26,7 +24,6 @@ public class EuiHomeCardHeaderTagHelper : TagHelper
     }
 }
 
-[HtmlTargetElement("eui-home-card-body")]
 public class EuiHomeCardBodyTagHelper : TagHelper
 {
     public override void Process(TagHelperContext context, TagHelperOutput output)

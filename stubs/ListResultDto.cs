@@ -1,4 +1,4 @@
-// Stand-in for ABP's Volo.Abp.Application.Dtos.ListResultDto (no registry serves it).
+// Stand-in for ABP's Volo.Abp.Application.Dtos.ListResultDto.
 namespace Volo.Abp.Application.Dtos;
 
 public class ListResultDto<T>(IReadOnlyList<T> items)

@@ -1,5 +1,5 @@
-// Stand-ins for the maker's packages module, dashboard contracts and home theme (no registry
-// serves them): empty modules. echarts, which the packages module would bring, comes from npm.
+// Stand-ins for the maker's packages module, dashboard contracts and home theme: empty modules.
+// echarts, which the packages module would bring, comes from npm.
 using Volo.Abp.Modularity;
 
 namespace Zalvotia.Abp.AspNetCore.Mvc.UI.Packages

@@ -1,4 +1,4 @@
-// Stand-in for ABP's Volo.Abp.UI.Navigation (no registry serves it): menu contributors and a
+// Stand-in for ABP's Volo.Abp.UI.Navigation: menu contributors and a
 // menu manager that runs them for the layout.
 using Microsoft.Extensions.Options;
 using Volo.Abp.DependencyInjection;
@@ -15,12 +15,7 @@ public interface IMenuContributor
     Task ConfigureMenuAsync(MenuConfigurationContext context);
 }
 
-public class MenuConfigurationContext(ApplicationMenu menu, IServiceProvider serviceProvider)
-{
-    public ApplicationMenu Menu { get; } = menu;
-
-    public IServiceProvider ServiceProvider { get; } = serviceProvider;
-}
+public record MenuConfigurationContext(ApplicationMenu Menu, IServiceProvider ServiceProvider);
 
 public static class StandardMenus
 {
@@ -29,15 +24,11 @@ public static class StandardMenus
 
 public class ApplicationMenu(string name)
 {
-    public string Name { get; } = name;
+    public string Name => name;
 
     public List<ApplicationMenuItem> Items { get; } = [];
 
-    public ApplicationMenu AddItem(ApplicationMenuItem item)
-    {
-        Items.Add(item);
-        return this;
-    }
+    public void AddItem(ApplicationMenuItem item) => Items.Add(item);
 }
 
 public record ApplicationMenuItem(string Name, string DisplayName, string Url);

@@ -1,5 +1,5 @@
 // Stand-in for ABP's Volo.Abp.AspNetCore.Mvc localization options and
-// Volo.Abp.AspNetCore.Mvc.UI.Theme.Shared module (no registry serves them): sets up MVC with
+// Volo.Abp.AspNetCore.Mvc.UI.Theme.Shared module: sets up MVC with
 // localized views and data annotations, then runs the PreConfigure<IMvcBuilder> actions.
 using System.Reflection;
 using Microsoft.AspNetCore.Mvc.ApplicationParts;

@@ -1,4 +1,4 @@
-// Stand-in for ABP's Volo.Abp.VirtualFileSystem options (no registry serves them): the embedded
+// Stand-in for ABP's Volo.Abp.VirtualFileSystem options: the embedded
 // files of each added assembly, which the host serves as static files.
 using Microsoft.Extensions.FileProviders;
 

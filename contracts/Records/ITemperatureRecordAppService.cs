@@ -5,8 +5,6 @@ namespace Zalvotia.Ics.Temperature.Records;
 
 public interface ITemperatureRecordAppService
 {
-    /// <summary>
-    /// The client's records inside the range, of one node when NodeId is given, oldest first.
-    /// </summary>
+    // The client's records inside the range, of one node when NodeId is given, oldest first.
     Task<ListResultDto<TemperatureRecordDto>> GetListAsync(GetTemperatureRecordListInput input);
 }

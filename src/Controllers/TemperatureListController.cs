@@ -7,9 +7,6 @@ using Zalvotia.Ics.Temperature.Records.Dtos;
 
 namespace Zalvotia.Ics.Temperature.Web.Controllers;
 
-/// <summary>
-/// The lists that the page scripts load.
-/// </summary>
 [ApiController]
 [Route("api/temperature")]
 public class TemperatureListController(

@@ -16,9 +16,6 @@ public class CreateTemperatureNodeDto
     public string Name { get; set; }
 }
 
-/// <summary>
-/// A node keeps its client, so only the name is updated.
-/// </summary>
 public class UpdateTemperatureNodeDto
 {
     public string Name { get; set; }

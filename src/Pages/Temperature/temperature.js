@@ -1,5 +1,3 @@
-// Shared by the Temperature pages: modal pages, lists, tables and charts.
-
 // Opens a modal page in a dialog; its form is posted with fetch, and a 204 closes the dialog and calls done.
 function openModal(url, done) {
     const dialog = document.body.appendChild(document.createElement('dialog'));

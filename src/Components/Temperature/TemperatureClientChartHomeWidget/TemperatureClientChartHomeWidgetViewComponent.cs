@@ -3,9 +3,6 @@ using Zalvotia.Ics.Temperature.Infos;
 
 namespace Zalvotia.Ics.Temperature.Web.Components.Temperature.TemperatureClientChartHomeWidget;
 
-/// <summary>
-/// A home page card with the chart of one client's records of today, drawn by Default.js.
-/// </summary>
 public class TemperatureClientChartHomeWidgetViewComponent(ITemperatureClientAppService clientService) : ViewComponent
 {
     public async Task<IViewComponentResult> InvokeAsync(Guid clientId, string height)

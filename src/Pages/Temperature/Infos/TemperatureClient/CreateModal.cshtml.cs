@@ -2,7 +2,6 @@ using Zalvotia.Ics.Temperature.Infos;
 using Zalvotia.Ics.Temperature.Infos.Dtos;
 using Zalvotia.Ics.Temperature.Web.Pages.Temperature.Infos.TemperatureClient.ViewModels;
 using Microsoft.AspNetCore.Mvc;
-using System.Threading.Tasks;
 
 namespace Zalvotia.Ics.Temperature.Web.Pages.Temperature.Infos.TemperatureClient
 {

@@ -1,11 +1,9 @@
 using System.ComponentModel.DataAnnotations;
-using Volo.Abp.AspNetCore.Mvc.UI.Bootstrap.TagHelpers.Form;
 
 namespace Zalvotia.Ics.Temperature.Web.Pages.Temperature.Infos.TemperatureNode.ViewModels;
 
 public class CreateTemperatureNodeViewModel
 {
-    [SelectItems("ClientList")]
     [Display(Name = "TemperatureNodeClientId")]
     public Guid ClientId { get; set; }
 
